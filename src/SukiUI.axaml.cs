@@ -40,6 +40,46 @@ namespace CompiledAvaloniaXaml
                 return brush;
             }
 
+            private static XamlIlContext.Context<Style> CreateContext(IServiceProvider serviceProvider)
+            {
+                return CreateDocumentContext<Style>(serviceProvider, SingletonHolder.Singleton, "avares://SukiUI/Theme/Colors.xaml");
+            }
+
+            public static object Build_1(IServiceProvider serviceProvider)
+            {
+                return BuildDynamicBrush(serviceProvider, "ThemeCardColor");
+            }
+
+            public static object Build_2(IServiceProvider serviceProvider)
+            {
+                return BuildDynamicBrush(serviceProvider, "ThemeBackgroundColor");
+            }
+
+            public static object Build_3(IServiceProvider serviceProvider)
+            {
+                return BuildDynamicBrush(serviceProvider, "ThemeBorderLowColor");
+            }
+
+            public static object Build_4(IServiceProvider serviceProvider)
+            {
+                return BuildDynamicBrush(serviceProvider, "ThemeBorderMidColor");
+            }
+
+            public static object Build_5(IServiceProvider serviceProvider)
+            {
+                return BuildDynamicBrush(serviceProvider, "ThemeBorderHighColor");
+            }
+
+            public static object Build_6(IServiceProvider serviceProvider)
+            {
+                return BuildDynamicBrush(serviceProvider, "ThemeControlLowColor");
+            }
+
+            public static object Build_7(IServiceProvider serviceProvider)
+            {
+                return BuildDynamicBrush(serviceProvider, "ThemeControlMidColor");
+            }
+
             /// <summary>
             /// Fixed brushes never follow the theme; every one gets Opacity 0.75, so the same
             /// packed colour appears lighter than it would when drawn alone.
@@ -96,7 +136,7 @@ namespace CompiledAvaloniaXaml
 
             public static object BuildCardBackgroundBrush(IServiceProvider serviceProvider)
             {
-                return BuildDynamicBrush(serviceProvider, "SukiCardBackground");
+                return BuildDynamicBrush(serviceProvider, "ThemeCardColor");
             }
 
             public static object BuildHighlightBrush(IServiceProvider serviceProvider)
@@ -121,7 +161,7 @@ namespace CompiledAvaloniaXaml
 
             public static object BuildPrimaryBrush(IServiceProvider serviceProvider)
             {
-                return BuildDynamicBrush(serviceProvider, "SukiPrimaryColor");
+                return BuildDynamicBrush(serviceProvider, "ThemeAccentColor");
             }
 
             public static object BuildAccentBrush2(IServiceProvider serviceProvider)

@@ -1,0 +1,65 @@
+using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Styling;
+using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Templates;
+using Avalonia.Layout;
+using Avalonia.Markup.Xaml.MarkupExtensions;
+
+namespace CompiledAvaloniaXaml
+{
+    public partial class CompiledXamlTypes
+    {
+        private class AutoCompleteBoxStyleClosure
+        {
+            public static object Build_1(IServiceProvider serviceProvider)
+            {
+                return CreateKeyedTheme<AutoCompleteBox>((box, nameScope) =>
+                {
+                    TextBox textBox = new TextBox
+                    {
+                        Name = "PART_TextBox",
+                        [!TextBox.WatermarkProperty] = box[!AutoCompleteBox.WatermarkProperty],
+                        [!TemplatedControl.BackgroundProperty] = box[!TemplatedControl.BackgroundProperty],
+                        [!TemplatedControl.BorderBrushProperty] = box[!TemplatedControl.BorderBrushProperty],
+                        [!TemplatedControl.BorderThicknessProperty] = box[!TemplatedControl.BorderThicknessProperty],
+                        [!TemplatedControl.PaddingProperty] = box[!TemplatedControl.PaddingProperty],
+                    }.RegisterInNameScope(nameScope);
+                    return new Panel
+                    {
+                        Children =
+                        {
+                            textBox,
+                            new Popup
+                            {
+                                Name = "PART_Popup",
+                                PlacementTarget = textBox,
+                                IsLightDismissEnabled = true,
+                                WindowManagerAddShadowHint = false,
+                                [!Layoutable.MaxHeightProperty] = box[!AutoCompleteBox.MaxDropDownHeightProperty],
+                                Child = new Border
+                                {
+                                    [!Border.BackgroundProperty] = new DynamicResourceExtension("ThemeCardBrush"),
+                                    [!Border.BorderBrushProperty] = new DynamicResourceExtension("ThemeBorderMidBrush"),
+                                    [!Border.BorderThicknessProperty] = new DynamicResourceExtension("ThemeBorderThickness"),
+                                    Child = new ListBox
+                                    {
+                                        Name = "PART_SelectingItemsControl",
+                                        [!ItemsControl.ItemTemplateProperty] = box[!AutoCompleteBox.ItemTemplateProperty],
+                                    }.RegisterInNameScope(nameScope),
+                                },
+                            }.RegisterInNameScope(nameScope),
+                        },
+                    };
+                },
+                    Dynamic(TemplatedControl.BackgroundProperty, "ThemeCardBrush"),
+                    Dynamic(TemplatedControl.BorderBrushProperty, "ThemeBorderLowBrush"),
+                    Dynamic(TemplatedControl.BorderThicknessProperty, "ThemeBorderThickness"),
+                    Dynamic(TemplatedControl.ForegroundProperty, "ThemeForegroundBrush"),
+                    Dynamic(TemplatedControl.FontSizeProperty, "FontSizeNormal"),
+                    new Setter(TemplatedControl.PaddingProperty, new Thickness(8, 4)));
+            }
+        }
+    }
+}

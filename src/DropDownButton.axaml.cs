@@ -1,0 +1,49 @@
+using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Styling;
+using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Shapes;
+using Avalonia.Layout;
+using Avalonia.Media;
+
+namespace CompiledAvaloniaXaml
+{
+    public partial class CompiledXamlTypes
+    {
+        private class DropDownButtonStyleClosure
+        {
+            public static object Build_1(IServiceProvider serviceProvider)
+            {
+                return CreateKeyedTheme<DropDownButton>((button, nameScope) => CreateTemplateBorder(button, new DockPanel
+                {
+                    Children =
+                    {
+                        new Path
+                        {
+                            [DockPanel.DockProperty] = Dock.Right,
+                            Data = StreamGeometry.Parse("M0,0 L4,4 L8,0"),
+                            [!Shape.StrokeProperty] = button[!TemplatedControl.ForegroundProperty],
+                            StrokeThickness = 1.5,
+                            Margin = new Thickness(8, 0, 0, 0),
+                            VerticalAlignment = VerticalAlignment.Center,
+                        },
+                        CreateContentPresenter(button),
+                    },
+                }),
+                    Dynamic(TemplatedControl.BackgroundProperty, "ThemeControlMidBrush"),
+                    Dynamic(TemplatedControl.BorderBrushProperty, "ThemeBorderLowBrush"),
+                    Dynamic(TemplatedControl.BorderThicknessProperty, "ThemeBorderThickness"),
+                    Dynamic(TemplatedControl.ForegroundProperty, "ThemeForegroundBrush"),
+                    Dynamic(TemplatedControl.FontSizeProperty, "FontSizeNormal"),
+                    new Setter(TemplatedControl.CornerRadiusProperty, new CornerRadius(4)),
+                    new Setter(TemplatedControl.PaddingProperty, new Thickness(12, 6)));
+            }
+
+            public static object Build_3(IServiceProvider serviceProvider)
+            {
+                return CreateTypedTheme<DropDownButton>(CreateThemeContext(serviceProvider, DropDownButtonTheme.Singleton, "avares://SukiUI/Theme/DropDownButton.axaml"), "SukiDropDownButtonStyle");
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Avalonia.Controls;
+
+namespace SukiUI.Controls
+{
+    /// <summary>
+    /// A window drawn by the SukiWindow theme: the palette's background, a title bar showing its
+    /// Title, and its content.
+    /// </summary>
+    public class SukiWindow : Window
+    {
+    }
+}
