@@ -1,3 +1,4 @@
+using System;
 using Avalonia.Controls;
 
 namespace SukiUI.Controls
@@ -8,5 +9,7 @@ namespace SukiUI.Controls
     /// </summary>
     public class SukiWindow : Window
     {
+        /// <summary>Window themes itself under its own type; this one takes the SukiWindow theme.</summary>
+        protected override Type StyleKeyOverride => typeof(SukiWindow);
     }
 }
