@@ -4,7 +4,9 @@ using Avalonia.Controls;
 using Avalonia.Styling;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Templates;
+using Avalonia.Data;
 using Avalonia.Layout;
+using Avalonia.Media;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 
 namespace CompiledAvaloniaXaml
@@ -35,17 +37,21 @@ namespace CompiledAvaloniaXaml
                             {
                                 Name = "PART_Popup",
                                 PlacementTarget = textBox,
+                                Placement = PlacementMode.BottomEdgeAlignedLeft,
                                 IsLightDismissEnabled = true,
                                 WindowManagerAddShadowHint = false,
                                 [!Layoutable.MaxHeightProperty] = box[!AutoCompleteBox.MaxDropDownHeightProperty],
                                 Child = new Border
                                 {
+                                    [!Layoutable.MinWidthProperty] = new Binding("Bounds.Width") { Source = box },
                                     [!Border.BackgroundProperty] = new DynamicResourceExtension("ThemeCardBrush"),
                                     [!Border.BorderBrushProperty] = new DynamicResourceExtension("ThemeBorderMidBrush"),
                                     [!Border.BorderThicknessProperty] = new DynamicResourceExtension("ThemeBorderThickness"),
                                     Child = new ListBox
                                     {
                                         Name = "PART_SelectingItemsControl",
+                                        Background = Brushes.Transparent,
+                                        BorderThickness = new Thickness(0),
                                         [!ItemsControl.ItemTemplateProperty] = box[!AutoCompleteBox.ItemTemplateProperty],
                                     }.RegisterInNameScope(nameScope),
                                 },

@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml
                 {
                     [!Border.BackgroundProperty] = separator[!TemplatedControl.BackgroundProperty],
                 },
-                    Dynamic(TemplatedControl.BackgroundProperty, "ThemeBorderMidBrush"),
+                    Dynamic(TemplatedControl.BackgroundProperty, "ThemeBorderHighBrush"),
                     new Setter(Layoutable.HeightProperty, 1d),
                     new Setter(Layoutable.MarginProperty, new Thickness(0, 4)));
             }

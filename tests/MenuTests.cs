@@ -92,7 +92,7 @@ namespace SukiUI.Tests
             TestApp.Show(new StackPanel { Children = { separator } });
 
             var line = separator.GetVisualDescendants().OfType<Border>().Single();
-            Assert.Same(TestApp.Resource("ThemeBorderMidBrush"), line.Background);
+            Assert.Same(TestApp.Resource("ThemeBorderHighBrush"), line.Background);
             Assert.Equal(1, line.Bounds.Height);
         }
     }
