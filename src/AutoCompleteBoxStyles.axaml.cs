@@ -7,7 +7,6 @@ using Avalonia.Controls.Templates;
 using Avalonia.Data;
 using Avalonia.Layout;
 using Avalonia.Media;
-using Avalonia.Markup.Xaml.MarkupExtensions;
 
 namespace CompiledAvaloniaXaml
 {
@@ -41,20 +40,14 @@ namespace CompiledAvaloniaXaml
                                 IsLightDismissEnabled = true,
                                 WindowManagerAddShadowHint = false,
                                 [!Layoutable.MaxHeightProperty] = box[!AutoCompleteBox.MaxDropDownHeightProperty],
-                                Child = new Border
+                                Child = CreatePopupCard(new ListBox
                                 {
+                                    Name = "PART_SelectingItemsControl",
+                                    Background = Brushes.Transparent,
+                                    BorderThickness = new Thickness(0),
                                     [!Layoutable.MinWidthProperty] = new Binding("Bounds.Width") { Source = box },
-                                    [!Border.BackgroundProperty] = new DynamicResourceExtension("ThemeCardBrush"),
-                                    [!Border.BorderBrushProperty] = new DynamicResourceExtension("ThemeBorderMidBrush"),
-                                    [!Border.BorderThicknessProperty] = new DynamicResourceExtension("ThemeBorderThickness"),
-                                    Child = new ListBox
-                                    {
-                                        Name = "PART_SelectingItemsControl",
-                                        Background = Brushes.Transparent,
-                                        BorderThickness = new Thickness(0),
-                                        [!ItemsControl.ItemTemplateProperty] = box[!AutoCompleteBox.ItemTemplateProperty],
-                                    }.RegisterInNameScope(nameScope),
-                                },
+                                    [!ItemsControl.ItemTemplateProperty] = box[!AutoCompleteBox.ItemTemplateProperty],
+                                }.RegisterInNameScope(nameScope)),
                             }.RegisterInNameScope(nameScope),
                         },
                     };

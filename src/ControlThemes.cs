@@ -3,9 +3,12 @@ using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Shapes;
 using Avalonia.Controls.Templates;
+using Avalonia.Layout;
 using Avalonia.Markup.Xaml;
 using Avalonia.Markup.Xaml.MarkupExtensions;
+using Avalonia.Media;
 using Avalonia.Styling;
 
 namespace CompiledAvaloniaXaml
@@ -101,17 +104,47 @@ namespace CompiledAvaloniaXaml
             };
         }
 
-        /// <summary>A menu's card listing its items in its items panel.</summary>
+        /// <summary>The presenter of an items control's items, in its items panel.</summary>
+        private static ItemsPresenter CreateItemsPresenter(ItemsControl control)
+        {
+            return new ItemsPresenter
+            {
+                Name = "PART_ItemsPresenter",
+                [!ItemsPresenter.ItemsPanelProperty] = control[!ItemsControl.ItemsPanelProperty],
+            };
+        }
+
+        /// <summary>A menu's card listing its items.</summary>
         private static Control CreateMenuCard(ItemsControl menu)
         {
-            return CreateTemplateBorder(menu, new ScrollViewer
+            return CreateTemplateBorder(menu, new ScrollViewer { Content = CreateItemsPresenter(menu) });
+        }
+
+        /// <summary>The card of a popup that a control opens, drawn in the palette's card brushes.</summary>
+        private static Border CreatePopupCard(Control child)
+        {
+            return new Border
             {
-                Content = new ItemsPresenter
-                {
-                    Name = "PART_ItemsPresenter",
-                    [!ItemsPresenter.ItemsPanelProperty] = menu[!ItemsControl.ItemsPanelProperty],
-                },
-            });
+                [!Border.BackgroundProperty] = new DynamicResourceExtension("ThemeCardBrush"),
+                [!Border.BorderBrushProperty] = new DynamicResourceExtension("ThemeBorderMidBrush"),
+                [!Border.BorderThicknessProperty] = new DynamicResourceExtension("ThemeBorderThickness"),
+                CornerRadius = new CornerRadius(6),
+                Padding = new Thickness(4),
+                Child = child,
+            };
+        }
+
+        /// <summary>An arrow stroked in the control's foreground, set off from what stands before it.</summary>
+        private static Path CreateArrow(TemplatedControl control, string geometry)
+        {
+            return new Path
+            {
+                Data = StreamGeometry.Parse(geometry),
+                [!Shape.StrokeProperty] = control[!TemplatedControl.ForegroundProperty],
+                StrokeThickness = 1.5,
+                Margin = new Thickness(8, 0, 0, 0),
+                VerticalAlignment = VerticalAlignment.Center,
+            };
         }
 
         /// <summary>A style nested in a theme; the selector starts at the themed control.</summary>

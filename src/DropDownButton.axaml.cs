@@ -4,8 +4,6 @@ using Avalonia.Controls;
 using Avalonia.Styling;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Shapes;
-using Avalonia.Layout;
-using Avalonia.Media;
 
 namespace CompiledAvaloniaXaml
 {
@@ -15,22 +13,12 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build_1(IServiceProvider serviceProvider)
             {
-                return CreateKeyedTheme<DropDownButton>((button, nameScope) => CreateTemplateBorder(button, new DockPanel
+                return CreateKeyedTheme<DropDownButton>((button, nameScope) =>
                 {
-                    Children =
-                    {
-                        new Path
-                        {
-                            [DockPanel.DockProperty] = Dock.Right,
-                            Data = StreamGeometry.Parse("M0,0 L4,4 L8,0"),
-                            [!Shape.StrokeProperty] = button[!TemplatedControl.ForegroundProperty],
-                            StrokeThickness = 1.5,
-                            Margin = new Thickness(8, 0, 0, 0),
-                            VerticalAlignment = VerticalAlignment.Center,
-                        },
-                        CreateContentPresenter(button),
-                    },
-                }),
+                    Path arrow = CreateArrow(button, "M0,0 L4,4 L8,0");
+                    DockPanel.SetDock(arrow, Dock.Right);
+                    return CreateTemplateBorder(button, new DockPanel { Children = { arrow, CreateContentPresenter(button) } });
+                },
                     Dynamic(TemplatedControl.BackgroundProperty, "ThemeControlMidBrush"),
                     Dynamic(TemplatedControl.BorderBrushProperty, "ThemeBorderLowBrush"),
                     Dynamic(TemplatedControl.BorderThicknessProperty, "ThemeBorderThickness"),

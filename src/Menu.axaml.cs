@@ -2,7 +2,6 @@ using System;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Styling;
-using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Templates;
 using Avalonia.Layout;
@@ -33,11 +32,7 @@ namespace CompiledAvaloniaXaml
             public static object Build_4(IServiceProvider serviceProvider)
             {
                 var context = CreateThemeContext(serviceProvider, MenuTheme.Singleton, "avares://SukiUI/Theme/Menu.axaml");
-                return CreateKeyedTheme<Menu>((menu, nameScope) => CreateTemplateBorder(menu, new ItemsPresenter
-                {
-                    Name = "PART_ItemsPresenter",
-                    [!ItemsPresenter.ItemsPanelProperty] = menu[!ItemsControl.ItemsPanelProperty],
-                }),
+                return CreateKeyedTheme<Menu>((menu, nameScope) => CreateTemplateBorder(menu, CreateItemsPresenter(menu)),
                     new Setter(ItemsControl.ItemContainerThemeProperty, StaticResource(context, "SukiTopLevelMenuItem")),
                     new Setter(ItemsControl.ItemsPanelProperty, new FuncTemplate<Panel>(() => new StackPanel { Orientation = Orientation.Horizontal })));
             }

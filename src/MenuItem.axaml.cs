@@ -29,22 +29,7 @@ namespace CompiledAvaloniaXaml
                 IsLightDismissEnabled = false,
                 WindowManagerAddShadowHint = false,
                 [!!Popup.IsOpenProperty] = item[!!MenuItem.IsSubMenuOpenProperty],
-                Child = new Border
-                {
-                    [!Border.BackgroundProperty] = new DynamicResourceExtension("ThemeCardBrush"),
-                    [!Border.BorderBrushProperty] = new DynamicResourceExtension("ThemeBorderMidBrush"),
-                    [!Border.BorderThicknessProperty] = new DynamicResourceExtension("ThemeBorderThickness"),
-                    CornerRadius = new CornerRadius(6),
-                    Padding = new Thickness(4),
-                    Child = new ScrollViewer
-                    {
-                        Content = new ItemsPresenter
-                        {
-                            Name = "PART_ItemsPresenter",
-                            [!ItemsPresenter.ItemsPanelProperty] = item[!ItemsControl.ItemsPanelProperty],
-                        },
-                    },
-                },
+                Child = CreatePopupCard(new ScrollViewer { Content = CreateItemsPresenter(item) }),
             };
         }
 
@@ -71,48 +56,44 @@ namespace CompiledAvaloniaXaml
             {
                 var context = CreateThemeContext(serviceProvider, MenuItemTheme.Singleton, "avares://SukiUI/Theme/MenuItem.axaml");
                 var keyGestureConverter = (IValueConverter)StaticResource(context, "KeyGestureConverter");
-                ControlTheme theme = CreateKeyedTheme<MenuItem>((item, nameScope) => CreateTemplateBorder(item, new Panel
+                ControlTheme theme = CreateKeyedTheme<MenuItem>((item, nameScope) =>
                 {
-                    Children =
+                    Path arrow = CreateArrow(item, "M0,0 L4,4 L0,8");
+                    Grid.SetColumn(arrow, 3);
+                    return CreateTemplateBorder(item, new Panel
                     {
-                        new Grid
+                        Children =
                         {
-                            ColumnDefinitions = new ColumnDefinitions("Auto,*,Auto,Auto"),
-                            Children =
+                            new Grid
                             {
-                                new ContentPresenter
+                                ColumnDefinitions = new ColumnDefinitions("Auto,*,Auto,Auto"),
+                                Children =
                                 {
-                                    Name = "PART_IconPresenter",
-                                    [!ContentPresenter.ContentProperty] = item[!MenuItem.IconProperty],
-                                    [!Layoutable.WidthProperty] = new DynamicResourceExtension("IconElementThemeWidth"),
-                                    Margin = new Thickness(0, 0, 8, 0),
-                                    VerticalAlignment = VerticalAlignment.Center,
-                                },
-                                CreateHeaderPresenter(item, 1),
-                                new TextBlock
-                                {
-                                    Name = "PART_InputGestureText",
-                                    [Grid.ColumnProperty] = 2,
-                                    [!TextBlock.TextProperty] = new TemplateBinding(MenuItem.InputGestureProperty) { Converter = keyGestureConverter },
-                                    [!TextBlock.ForegroundProperty] = new DynamicResourceExtension("ThemeForegroundLowBrush"),
-                                    Margin = new Thickness(16, 0, 0, 0),
-                                    VerticalAlignment = VerticalAlignment.Center,
-                                },
-                                new Path
-                                {
-                                    Name = "PART_Arrow",
-                                    [Grid.ColumnProperty] = 3,
-                                    Data = StreamGeometry.Parse("M0,0 L4,4 L0,8"),
-                                    [!Shape.StrokeProperty] = item[!TemplatedControl.ForegroundProperty],
-                                    StrokeThickness = 1.5,
-                                    Margin = new Thickness(8, 0, 0, 0),
-                                    VerticalAlignment = VerticalAlignment.Center,
+                                    new ContentPresenter
+                                    {
+                                        Name = "PART_IconPresenter",
+                                        [!ContentPresenter.ContentProperty] = item[!MenuItem.IconProperty],
+                                        [!Layoutable.WidthProperty] = new DynamicResourceExtension("IconElementThemeWidth"),
+                                        Margin = new Thickness(0, 0, 8, 0),
+                                        VerticalAlignment = VerticalAlignment.Center,
+                                    },
+                                    CreateHeaderPresenter(item, 1),
+                                    new TextBlock
+                                    {
+                                        Name = "PART_InputGestureText",
+                                        [Grid.ColumnProperty] = 2,
+                                        [!TextBlock.TextProperty] = new TemplateBinding(MenuItem.InputGestureProperty) { Converter = keyGestureConverter },
+                                        [!TextBlock.ForegroundProperty] = new DynamicResourceExtension("ThemeForegroundLowBrush"),
+                                        Margin = new Thickness(16, 0, 0, 0),
+                                        VerticalAlignment = VerticalAlignment.Center,
+                                    },
+                                    arrow,
                                 },
                             },
+                            CreateSubMenuPopup(item, PlacementMode.RightEdgeAlignedTop).RegisterInNameScope(nameScope),
                         },
-                        CreateSubMenuPopup(item, PlacementMode.RightEdgeAlignedTop).RegisterInNameScope(nameScope),
-                    },
-                }),
+                    });
+                },
                     new Setter(TemplatedControl.BackgroundProperty, Brushes.Transparent),
                     new Setter(TemplatedControl.PaddingProperty, new Thickness(8, 4)),
                     Dynamic(TemplatedControl.ForegroundProperty, "ThemeForegroundBrush"),

@@ -3,7 +3,6 @@ using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Styling;
 using Avalonia.Controls.Primitives;
-using Avalonia.Controls.Shapes;
 using Avalonia.Controls.Templates;
 using Avalonia.Data;
 using Avalonia.Layout;
@@ -18,7 +17,7 @@ namespace CompiledAvaloniaXaml
         private static Button CreateCalendarArrowButton(string name, string arrow, int gridColumn)
         {
             var button = new Button { Name = name, [Grid.ColumnProperty] = gridColumn, Background = Brushes.Transparent, BorderThickness = new Thickness(0) };
-            button.Content = new Path { Data = StreamGeometry.Parse(arrow), [!Shape.StrokeProperty] = button[!TemplatedControl.ForegroundProperty], StrokeThickness = 1.5 };
+            button.Content = CreateArrow(button, arrow);
             return button;
         }
 
