@@ -1,9 +1,9 @@
 using System;
 using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Styling;
 using Avalonia.Controls.Primitives;
 using Avalonia.Layout;
+using Avalonia.Styling;
 
 namespace CompiledAvaloniaXaml
 {

@@ -1,11 +1,11 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Dialogs;
-using Avalonia.Threading;
 using Avalonia.Headless;
 using Avalonia.Input;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Themes.Simple;
+using Avalonia.Threading;
 using CompiledAvaloniaXaml;
 using SukiUI.Controls;
 
