@@ -58,13 +58,13 @@ namespace CompiledAvaloniaXaml
             // Brushes are registered as deferred entries, not built values. Nothing here checks
             // that a brush's key matches a colour key above, so renaming a colour key leaves its
             // brush builder unaffected at registration time.
-            AddDeferredColorsResource(resources, "ThemeCardBrush", &ThemeBrushBuilders.Build_1, context);
-            AddDeferredColorsResource(resources, "ThemeBackgroundBrush", &ThemeBrushBuilders.Build_2, context);
-            AddDeferredColorsResource(resources, "ThemeBorderLowBrush", &ThemeBrushBuilders.Build_3, context);
-            AddDeferredColorsResource(resources, "ThemeBorderMidBrush", &ThemeBrushBuilders.Build_4, context);
-            AddDeferredColorsResource(resources, "ThemeBorderHighBrush", &ThemeBrushBuilders.Build_5, context);
-            AddDeferredColorsResource(resources, "ThemeControlLowBrush", &ThemeBrushBuilders.Build_6, context);
-            AddDeferredColorsResource(resources, "ThemeControlMidBrush", &ThemeBrushBuilders.Build_7, context);
+            AddDeferredColorsResource(resources, "ThemeCardBrush", &ThemeBrushBuilders.BuildCardBrush, context);
+            AddDeferredColorsResource(resources, "ThemeBackgroundBrush", &ThemeBrushBuilders.BuildBackgroundBrush, context);
+            AddDeferredColorsResource(resources, "ThemeBorderLowBrush", &ThemeBrushBuilders.BuildBorderLowBrush, context);
+            AddDeferredColorsResource(resources, "ThemeBorderMidBrush", &ThemeBrushBuilders.BuildBorderMidBrush, context);
+            AddDeferredColorsResource(resources, "ThemeBorderHighBrush", &ThemeBrushBuilders.BuildBorderHighBrush, context);
+            AddDeferredColorsResource(resources, "ThemeControlLowBrush", &ThemeBrushBuilders.BuildControlLowBrush, context);
+            AddDeferredColorsResource(resources, "ThemeControlMidBrush", &ThemeBrushBuilders.BuildControlMidBrush, context);
             AddDeferredColorsResource(resources, "ThemeControlMidHighBrush", &ThemeBrushBuilders.BuildControlMidHighBrush, context);
             AddDeferredColorsResource(resources, "ThemeControlHighBrush", &ThemeBrushBuilders.BuildControlHighBrush, context);
             AddDeferredColorsResource(resources, "ThemeControlVeryHighBrush", &ThemeBrushBuilders.BuildControlVeryHighBrush, context);

@@ -45,37 +45,37 @@ namespace CompiledAvaloniaXaml
                 return CreateDocumentContext<Style>(serviceProvider, SingletonHolder.Singleton, "avares://SukiUI/Theme/Colors.xaml");
             }
 
-            public static object Build_1(IServiceProvider serviceProvider)
+            public static object BuildCardBrush(IServiceProvider serviceProvider)
             {
                 return BuildDynamicBrush(serviceProvider, "ThemeCardColor");
             }
 
-            public static object Build_2(IServiceProvider serviceProvider)
+            public static object BuildBackgroundBrush(IServiceProvider serviceProvider)
             {
                 return BuildDynamicBrush(serviceProvider, "ThemeBackgroundColor");
             }
 
-            public static object Build_3(IServiceProvider serviceProvider)
+            public static object BuildBorderLowBrush(IServiceProvider serviceProvider)
             {
                 return BuildDynamicBrush(serviceProvider, "ThemeBorderLowColor");
             }
 
-            public static object Build_4(IServiceProvider serviceProvider)
+            public static object BuildBorderMidBrush(IServiceProvider serviceProvider)
             {
                 return BuildDynamicBrush(serviceProvider, "ThemeBorderMidColor");
             }
 
-            public static object Build_5(IServiceProvider serviceProvider)
+            public static object BuildBorderHighBrush(IServiceProvider serviceProvider)
             {
                 return BuildDynamicBrush(serviceProvider, "ThemeBorderHighColor");
             }
 
-            public static object Build_6(IServiceProvider serviceProvider)
+            public static object BuildControlLowBrush(IServiceProvider serviceProvider)
             {
                 return BuildDynamicBrush(serviceProvider, "ThemeControlLowColor");
             }
 
-            public static object Build_7(IServiceProvider serviceProvider)
+            public static object BuildControlMidBrush(IServiceProvider serviceProvider)
             {
                 return BuildDynamicBrush(serviceProvider, "ThemeControlMidColor");
             }
