@@ -78,21 +78,21 @@ namespace CompiledAvaloniaXaml
             AddDeferredColorsResource(resources, "HighlightBadgeBrush", &ThemeBrushBuilders.BuildHighlightBadgeBrush, context);
             AddDeferredColorsResource(resources, "HighlightHoverBrush", &ThemeBrushBuilders.BuildHighlightHoverBrush, context);
             AddDeferredColorsResource(resources, "HighlightForegroundBrush", &ThemeBrushBuilders.BuildHighlightForegroundBrush, context);
-            AddDeferredColorsResource(resources, "ThemeAccentBrush", &ThemeBrushBuilders.BuildPrimaryBrush, context);
+            AddDeferredColorsResource(resources, "ThemeAccentBrush", &ThemeBrushBuilders.BuildAccentBrush, context);
             AddDeferredColorsResource(resources, "ThemeAccentBrush2", &ThemeBrushBuilders.BuildAccentBrush2, context);
             AddDeferredColorsResource(resources, "ThemeAccentBrush3", &ThemeBrushBuilders.BuildAccentBrush3, context);
             AddDeferredColorsResource(resources, "ThemeAccentBrush4", &ThemeBrushBuilders.BuildAccentBrush4, context);
             AddDeferredColorsResource(resources, "ThemeAccentBadgeBrush", &ThemeBrushBuilders.BuildAccentBadgeBrush, context);
             AddDeferredColorsResource(resources, "ErrorBrush", &ThemeBrushBuilders.BuildErrorBrush, context);
             AddDeferredColorsResource(resources, "ErrorLowBrush", &ThemeBrushBuilders.BuildErrorLowBrush, context);
-            AddDeferredColorsResource(resources, "NotificationCardBackgroundBrush", &ThemeBrushBuilders.BuildFixedColorBrushA, context);
-            AddDeferredColorsResource(resources, "NotificationCardInformationBackgroundBrush", &ThemeBrushBuilders.BuildFixedColorBrushB, context);
-            AddDeferredColorsResource(resources, "NotificationCardSuccessBackgroundBrush", &ThemeBrushBuilders.BuildFixedColorBrushC, context);
-            AddDeferredColorsResource(resources, "NotificationCardWarningBackgroundBrush", &ThemeBrushBuilders.BuildFixedColorBrushD, context);
-            AddDeferredColorsResource(resources, "NotificationCardErrorBackgroundBrush", &ThemeBrushBuilders.BuildFixedColorBrushE, context);
-            AddDeferredColorsResource(resources, "DatePickerFlyoutPresenterHighlightFill", &ThemeBrushBuilders.BuildBoundAccentTranslucentBrush, context);
-            AddDeferredColorsResource(resources, "TimePickerFlyoutPresenterHighlightFill", &ThemeBrushBuilders.BuildAccentTranslucentBrush, context);
-            AddDeferredColorsResource(resources, "ThemeControlTransparentBrush", &ThemeBrushBuilders.BuildWhiteBrush, context);
+            AddDeferredColorsResource(resources, "NotificationCardBackgroundBrush", &ThemeBrushBuilders.BuildNotificationCardBackgroundBrush, context);
+            AddDeferredColorsResource(resources, "NotificationCardInformationBackgroundBrush", &ThemeBrushBuilders.BuildNotificationCardInformationBackgroundBrush, context);
+            AddDeferredColorsResource(resources, "NotificationCardSuccessBackgroundBrush", &ThemeBrushBuilders.BuildNotificationCardSuccessBackgroundBrush, context);
+            AddDeferredColorsResource(resources, "NotificationCardWarningBackgroundBrush", &ThemeBrushBuilders.BuildNotificationCardWarningBackgroundBrush, context);
+            AddDeferredColorsResource(resources, "NotificationCardErrorBackgroundBrush", &ThemeBrushBuilders.BuildNotificationCardErrorBackgroundBrush, context);
+            AddDeferredColorsResource(resources, "DatePickerFlyoutPresenterHighlightFill", &ThemeBrushBuilders.BuildDatePickerHighlightFill, context);
+            AddDeferredColorsResource(resources, "TimePickerFlyoutPresenterHighlightFill", &ThemeBrushBuilders.BuildTimePickerHighlightFill, context);
+            AddDeferredColorsResource(resources, "ThemeControlTransparentBrush", &ThemeBrushBuilders.BuildControlTransparentBrush, context);
 
             // A uniform one-unit border on all four sides.
             resources.Add("ThemeBorderThickness", new global::Avalonia.Thickness(1d, 1d, 1d, 1d));

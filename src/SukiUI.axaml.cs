@@ -159,7 +159,7 @@ namespace CompiledAvaloniaXaml
                 return BuildDynamicBrush(serviceProvider, "HighlightForegroundColor");
             }
 
-            public static object BuildPrimaryBrush(IServiceProvider serviceProvider)
+            public static object BuildAccentBrush(IServiceProvider serviceProvider)
             {
                 return BuildDynamicBrush(serviceProvider, "ThemeAccentColor");
             }
@@ -194,48 +194,48 @@ namespace CompiledAvaloniaXaml
                 return BuildDynamicBrush(serviceProvider, "ErrorLowColor");
             }
 
-            public static object BuildFixedColorBrushA(IServiceProvider serviceProvider)
+            public static object BuildNotificationCardBackgroundBrush(IServiceProvider serviceProvider)
             {
                 return BuildFixedBrush(0xFF444444u);
             }
 
-            public static object BuildFixedColorBrushB(IServiceProvider serviceProvider)
+            public static object BuildNotificationCardInformationBackgroundBrush(IServiceProvider serviceProvider)
             {
                 return BuildFixedBrush(0xFF007ACCu);
             }
 
-            public static object BuildFixedColorBrushC(IServiceProvider serviceProvider)
+            public static object BuildNotificationCardSuccessBackgroundBrush(IServiceProvider serviceProvider)
             {
                 return BuildFixedBrush(0xFF1F9E45u);
             }
 
-            public static object BuildFixedColorBrushD(IServiceProvider serviceProvider)
+            public static object BuildNotificationCardWarningBackgroundBrush(IServiceProvider serviceProvider)
             {
                 return BuildFixedBrush(0xFFFDB328u);
             }
 
-            public static object BuildFixedColorBrushE(IServiceProvider serviceProvider)
+            public static object BuildNotificationCardErrorBackgroundBrush(IServiceProvider serviceProvider)
             {
                 return BuildFixedBrush(0xFFBD202Cu);
             }
 
             /// <summary>
-            /// Resolves the same key with the same 0.4 opacity as BuildAccentTranslucentBrush; each
+            /// Resolves the same key with the same 0.4 opacity as BuildTimePickerHighlightFill; each
             /// call returns a separate brush instance.
             /// </summary>
-            public static object BuildBoundAccentTranslucentBrush(IServiceProvider serviceProvider)
+            public static object BuildDatePickerHighlightFill(IServiceProvider serviceProvider)
             {
                 // 0.4 is applied to the brush, not the colour: an accent with alpha FF draws at
                 // 40% strength, and one with alpha 80 at about 20%.
                 return BuildDynamicBrush(serviceProvider, "ThemeAccentColor", 0.4);
             }
 
-            public static object BuildAccentTranslucentBrush(IServiceProvider serviceProvider)
+            public static object BuildTimePickerHighlightFill(IServiceProvider serviceProvider)
             {
                 return BuildDynamicBrush(serviceProvider, "ThemeAccentColor", 0.4);
             }
 
-            public static object BuildWhiteBrush(IServiceProvider serviceProvider)
+            public static object BuildControlTransparentBrush(IServiceProvider serviceProvider)
             {
                 // Alpha 00 makes this brush fully transparent even though its RGB is white, and it
                 // has no bound resource, so it never changes with the theme.
