@@ -10,7 +10,7 @@ namespace CompiledAvaloniaXaml
         {
             // The context carries the service provider and the base URI used to resolve relative
             // resources. Deferred builders receive this same context when they run later.
-            var context = new XamlIlContext.Context<global::Avalonia.Styling.Style>(serviceProvider, new object[] { SingletonHolder.Singleton }, "avares://SukiUI/Theme/Colors.xaml");
+            var context = new XamlIlContext.Context<global::Avalonia.Styling.Style>(serviceProvider, new object[] { ColorsTheme.Singleton }, "avares://SukiUI/Theme/Colors.xaml");
             context.RootObject = rootInstance;
             context.IntermediateRoot = rootInstance;
             // The root is pushed as the current parent so that anything built during population

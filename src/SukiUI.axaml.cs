@@ -42,7 +42,7 @@ namespace CompiledAvaloniaXaml
 
             private static XamlIlContext.Context<Style> CreateContext(IServiceProvider serviceProvider)
             {
-                return CreateDocumentContext<Style>(serviceProvider, SingletonHolder.Singleton, "avares://SukiUI/Theme/Colors.xaml");
+                return CreateDocumentContext<Style>(serviceProvider, ColorsTheme.Singleton, "avares://SukiUI/Theme/Colors.xaml");
             }
 
             public static object BuildCardBrush(IServiceProvider serviceProvider)

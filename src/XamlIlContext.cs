@@ -102,7 +102,7 @@ namespace CompiledAvaloniaXaml
             };
     }
 
-    internal class SingletonHolder : XmlNamespaceInfo<SingletonHolder> { }
+    internal class ColorsTheme : XmlNamespaceInfo<ColorsTheme> { }
     internal class TabItemTheme : XmlNamespaceInfo<TabItemTheme> { }
     internal class SeparatorTheme : XmlNamespaceInfo<SeparatorTheme> { }
     internal class DropDownButtonTheme : XmlNamespaceInfo<DropDownButtonTheme> { }
