@@ -25,35 +25,35 @@ namespace CompiledAvaloniaXaml
             // 0xFF000000, such as the badge and ErrorLow entries, are therefore partly
             // transparent. ResourceDictionary.Add throws on a key that is already present, so each
             // key may appear only once across this whole method.
-            resources.Add("MediumGray", global::Avalonia.Media.Color.FromUInt32(4294243572U));
-            resources.Add("BackgroundGray", global::Avalonia.Media.Color.FromUInt32(4294638330U));
-            resources.Add("BorderGray", global::Avalonia.Media.Color.FromUInt32(4293651435U));
-            resources.Add("ThemeAccentColor", global::Avalonia.Media.Color.FromUInt32(4278215611U));
-            resources.Add("ThemeAccentColor2", global::Avalonia.Media.Color.FromUInt32(4278215611U));
-            resources.Add("ThemeAccentColor3", global::Avalonia.Media.Color.FromUInt32(4278215611U));
-            resources.Add("ThemeAccentColor4", global::Avalonia.Media.Color.FromUInt32(4278206350U));
-            resources.Add("ThemeAccentBadgeColor", global::Avalonia.Media.Color.FromUInt32(805331899U));
+            resources.Add("MediumGray", global::Avalonia.Media.Color.FromUInt32(0xFFF4F4F4U));
+            resources.Add("BackgroundGray", global::Avalonia.Media.Color.FromUInt32(0xFFFAFAFAU));
+            resources.Add("BorderGray", global::Avalonia.Media.Color.FromUInt32(0xFFEBEBEBU));
+            resources.Add("ThemeAccentColor", global::Avalonia.Media.Color.FromUInt32(0xFF0063BBU));
+            resources.Add("ThemeAccentColor2", global::Avalonia.Media.Color.FromUInt32(0xFF0063BBU));
+            resources.Add("ThemeAccentColor3", global::Avalonia.Media.Color.FromUInt32(0xFF0063BBU));
+            resources.Add("ThemeAccentColor4", global::Avalonia.Media.Color.FromUInt32(0xFF003F8EU));
+            resources.Add("ThemeAccentBadgeColor", global::Avalonia.Media.Color.FromUInt32(0x300063BBU));
             resources.Add("ThemeCardColor", global::Avalonia.Media.Color.FromUInt32(uint.MaxValue));
-            resources.Add("ThemeBackgroundColor", global::Avalonia.Media.Color.FromUInt32(4293717228U));
-            resources.Add("ThemeBorderLowColor", global::Avalonia.Media.Color.FromUInt32(4294177779U));
-            resources.Add("ThemeBorderMidColor", global::Avalonia.Media.Color.FromUInt32(4293717228U));
-            resources.Add("ThemeBorderHighColor", global::Avalonia.Media.Color.FromUInt32(4289374890U));
-            resources.Add("ThemeControlLowColor", global::Avalonia.Media.Color.FromUInt32(4287007129U));
-            resources.Add("ThemeControlMidColor", global::Avalonia.Media.Color.FromUInt32(4294309365U));
-            resources.Add("ThemeControlMidHighColor", global::Avalonia.Media.Color.FromUInt32(4290954185U));
-            resources.Add("ThemeControlHighColor", global::Avalonia.Media.Color.FromUInt32(4285032552U));
-            resources.Add("ThemeControlVeryHighColor", global::Avalonia.Media.Color.FromUInt32(4284177243U));
-            resources.Add("ThemeControlHighlightLowColor", global::Avalonia.Media.Color.FromUInt32(4293980400U));
-            resources.Add("ThemeControlHighlightMidColor", global::Avalonia.Media.Color.FromUInt32(4291875024U));
-            resources.Add("ThemeControlHighlightHighColor", global::Avalonia.Media.Color.FromUInt32(4286611584U));
-            resources.Add("ThemeForegroundColor", global::Avalonia.Media.Color.FromUInt32(4278190080U));
-            resources.Add("ThemeForegroundLowColor", global::Avalonia.Media.Color.FromUInt32(4286611584U));
-            resources.Add("HighlightBadgeColor", global::Avalonia.Media.Color.FromUInt32(821918976U));
-            resources.Add("HighlightColor", global::Avalonia.Media.Color.FromUInt32(4294802688U));
-            resources.Add("HighlightHoverColor", global::Avalonia.Media.Color.FromUInt32(4293750016U));
+            resources.Add("ThemeBackgroundColor", global::Avalonia.Media.Color.FromUInt32(0xFFECECECU));
+            resources.Add("ThemeBorderLowColor", global::Avalonia.Media.Color.FromUInt32(0xFFF3F3F3U));
+            resources.Add("ThemeBorderMidColor", global::Avalonia.Media.Color.FromUInt32(0xFFECECECU));
+            resources.Add("ThemeBorderHighColor", global::Avalonia.Media.Color.FromUInt32(0xFFAAAAAAU));
+            resources.Add("ThemeControlLowColor", global::Avalonia.Media.Color.FromUInt32(0xFF868999U));
+            resources.Add("ThemeControlMidColor", global::Avalonia.Media.Color.FromUInt32(0xFFF5F5F5U));
+            resources.Add("ThemeControlMidHighColor", global::Avalonia.Media.Color.FromUInt32(0xFFC2C3C9U));
+            resources.Add("ThemeControlHighColor", global::Avalonia.Media.Color.FromUInt32(0xFF686868U));
+            resources.Add("ThemeControlVeryHighColor", global::Avalonia.Media.Color.FromUInt32(0xFF5B5B5BU));
+            resources.Add("ThemeControlHighlightLowColor", global::Avalonia.Media.Color.FromUInt32(0xFFF0F0F0U));
+            resources.Add("ThemeControlHighlightMidColor", global::Avalonia.Media.Color.FromUInt32(0xFFD0D0D0U));
+            resources.Add("ThemeControlHighlightHighColor", global::Avalonia.Media.Color.FromUInt32(0xFF808080U));
+            resources.Add("ThemeForegroundColor", global::Avalonia.Media.Color.FromUInt32(0xFF000000U));
+            resources.Add("ThemeForegroundLowColor", global::Avalonia.Media.Color.FromUInt32(0xFF808080U));
+            resources.Add("HighlightBadgeColor", global::Avalonia.Media.Color.FromUInt32(0x30FD7D00U));
+            resources.Add("HighlightColor", global::Avalonia.Media.Color.FromUInt32(0xFFFD7D00U));
+            resources.Add("HighlightHoverColor", global::Avalonia.Media.Color.FromUInt32(0xFFED6D00U));
             resources.Add("HighlightForegroundColor", global::Avalonia.Media.Color.FromUInt32(uint.MaxValue));
-            resources.Add("ErrorColor", global::Avalonia.Media.Color.FromUInt32(4294901760U));
-            resources.Add("ErrorLowColor", global::Avalonia.Media.Color.FromUInt32(2868838400U));
+            resources.Add("ErrorColor", global::Avalonia.Media.Color.FromUInt32(0xFFFF0000U));
+            resources.Add("ErrorLowColor", global::Avalonia.Media.Color.FromUInt32(0xAAFF0000U));
 
             // Brushes are registered as deferred entries, not built values. Nothing here checks
             // that a brush's key matches a colour key above, so renaming a colour key leaves its
